@@ -6,6 +6,8 @@ namespace Einzelblattmessung
 
         internal string createTableQuery { get; set; }
 
+        internal string insertMesswert { get; set; }
+
         public SQLStrings()
         {
             selectAll = "SELECT * FROM messwerte";
@@ -22,6 +24,9 @@ namespace Einzelblattmessung
                           "                          wassergehalt REAL NOT NULL,\r\n" +
                           "                          materialtemp REAL NOT NULL\r\n" +
                           "                          )";
+            // Ein bestätigtes Ergebnis; die Werte kommen als Parameter.
+            insertMesswert = "INSERT INTO messwerte (chargennr, papiersorte, grammatur, kennlinie, datum, wassergehalt, materialtemp) " +
+                             "VALUES (@chargennr, @papiersorte, @grammatur, @kennlinie, @datum, @wassergehalt, @materialtemp)";
         }
     }
 }

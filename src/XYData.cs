@@ -2,8 +2,6 @@ using Newtonsoft.Json;
 using System.Drawing.Printing;
 using System.Net.NetworkInformation;
 using System.Windows.Forms;
-using LiveCharts;
-using LiveCharts.Wpf;
 
 namespace Einzelblattmessung
 {
