@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
@@ -106,17 +107,16 @@ namespace Einzelblattmessung
         {
             double hlp;
             
-            // The parse uses the thread's current culture, not _parent.cul, which formatted the
-            // other fields.
-            if (double.TryParse(this.txtWG.Text, out hlp))
+            // The parse uses _parent.cul, which also formatted the other fields.
+            if (double.TryParse(this.txtWG.Text, NumberStyles.Float, _parent.cul, out hlp))
             {
                 XYData XYhlp = new XYData();
                 XYhlp.chrgname = this.txtChgNr.Text;
                 // If the reference does not parse, hlp becomes 0 and 0 is stored as xdata.
-                double.TryParse(this.txtReferenz.Text, out hlp);
+                double.TryParse(this.txtReferenz.Text, NumberStyles.Float, _parent.cul, out hlp);
                 XYhlp.xdata = hlp;
                 // Parsed again because hlp now holds the reference value.
-                double.TryParse(this.txtWG.Text, out hlp);
+                double.TryParse(this.txtWG.Text, NumberStyles.Float, _parent.cul, out hlp);
                 // Clears the red flag left by an earlier rejected entry.
                 this.txtWG.ForeColor=System.Drawing.Color.Black;
                 XYhlp.ydata = hlp;
