@@ -199,7 +199,7 @@ namespace Einzelblattmessung
             Kennlinie kenn = kalibrieren ? new Kennlinie(_kwork.lstDR[selectedDatenreihe]) : _kwork.lstKennlinien[lbKennlinien.SelectedIndex];
 
             State state = new State(this);
-            state.prozent += proz => { pbMessung.Value = proz; pbMessung.Refresh(); };
+            state.prozent += proz => { pbMessung.Value = proz; Refresh(); };
             state.errev += key => MessageBox.Show(res_man.GetString(key, cul), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             state.statev += key =>
             {
