@@ -5,13 +5,15 @@ namespace Einzelblattmessung.Tests
 {
     public class MessungTest
     {
-        [Fact]
-        public void Messung_rechnet_aus_Leer_und_Papierlauf_und_speichert_die_bestaetigte_Zeile()
+        [Theory]
+        [InlineData(true, "Offset")]
+        [InlineData(false, "")]
+        public void Messung_rechnet_aus_Leer_und_Papierlauf_und_speichert_die_Zeile(bool messerfolg, string papiersorte)
         {
-            MainFrame mf = Hilfen.NeuerMainFrame();
+            MainFrame mf = Hilfen.NeuerMainFrame(g => g.messerfolg = messerfolg);
             Hilfen.Zustand("4.80");
             int aufforderungen = 0;
-            using (var dialoge = new Dialoge(f =>
+            using (Dialoge dialoge = new Dialoge(f =>
             {
                 if (f is MessungWeiter && ++aufforderungen == 2)
                     Hilfen.Zustand("7.45", "30.0");
@@ -21,11 +23,12 @@ namespace Einzelblattmessung.Tests
             {
                 Hilfen.Klick(mf, "btnMessen_Click");
                 Assert.Equal(2, aufforderungen);
+                Assert.Equal(messerfolg, dialoge.Gesehen.Exists(t => t.StartsWith("Messergebnis")));
             }
 
             // Leerwert 5 - 4,80 = 0,2; (7,45 + 0,2) * (1 - 0,005 * (30 - 25)) = 7,45875
             object[] zeile = Assert.Single(Hilfen.Messwerte(mf));
-            Assert.Equal(new object[] { "Standardpapier", 80, "Offset" }, new[] { zeile[0], zeile[1], zeile[2] });
+            Assert.Equal(new object[] { "Standardpapier", 80, papiersorte }, new[] { zeile[0], zeile[1], zeile[2] });
             Assert.Equal(7.45875, (double)zeile[3], 4);
         }
 
@@ -36,7 +39,7 @@ namespace Einzelblattmessung.Tests
         {
             MainFrame mf = Hilfen.NeuerMainFrame();
             Hilfen.Zustand(leerWg, deckel: deckel);
-            using (var dialoge = new Dialoge())
+            using (Dialoge dialoge = new Dialoge())
             {
                 Hilfen.Klick(mf, "btnMessen_Click");
                 Assert.Contains(dialoge.Gesehen, t => t.Contains(meldung));
