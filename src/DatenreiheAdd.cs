@@ -112,8 +112,12 @@ namespace Einzelblattmessung
             {
                 XYData XYhlp = new XYData();
                 XYhlp.chrgname = this.txtChgNr.Text;
-                // If the reference does not parse, hlp becomes 0 and 0 is stored as xdata.
-                double.TryParse(this.txtReferenz.Text, NumberStyles.Float, _parent.cul, out hlp);
+                // A reference that does not parse rejects the entry, as a wrong water content does.
+                if (!double.TryParse(this.txtReferenz.Text, NumberStyles.Float, _parent.cul, out hlp))
+                {
+                    MessageBox.Show(_parent.res_man.GetString("errMSGdigits", _parent.cul), _parent.res_man.GetString("errMSGdigtitel", _parent.cul), MessageBoxButtons.OK);
+                    return;
+                }
                 XYhlp.xdata = hlp;
                 // Parsed again because hlp now holds the reference value.
                 double.TryParse(this.txtWG.Text, NumberStyles.Float, _parent.cul, out hlp);
@@ -121,6 +125,8 @@ namespace Einzelblattmessung
                 this.txtWG.ForeColor=System.Drawing.Color.Black;
                 XYhlp.ydata = hlp;
                 _parent._kwork.lstDR[this.cBPaperType.SelectedIndex].lstxydata.Add(XYhlp);
+                // Only an added point closes the dialog with OK; a rejected entry keeps it open.
+                this.DialogResult = DialogResult.OK;
             }
             else
             {
@@ -140,8 +146,7 @@ namespace Einzelblattmessung
         /// <param name="e">Button save</param>
         private void btnSave_Click(object sender, EventArgs e)
         {
-            // btnSave has DialogResult OK, so a modal dialog closes after this returns, even when
-            // the input was rejected.
+            // AddData sets DialogResult OK once the point is added.
             AddData();
         }
 
@@ -213,6 +218,7 @@ namespace Einzelblattmessung
             // 
             // cBPaperType
             // 
+            this.cBPaperType.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cBPaperType.Font = new System.Drawing.Font("Microsoft Sans Serif", 14.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cBPaperType.FormattingEnabled = true;
             this.cBPaperType.ItemHeight = 24;
@@ -343,7 +349,6 @@ namespace Einzelblattmessung
             // 
             // btnSave
             // 
-            this.btnSave.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.btnSave.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, ((byte)(0)));
             this.btnSave.Image = global::Einzelblattmessung.Properties.Resources.ic_save_grey600_24dp;
             this.btnSave.ImageAlign = System.Drawing.ContentAlignment.TopCenter;

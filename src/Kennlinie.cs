@@ -128,11 +128,11 @@ namespace  Einzelblattmessung
             // Convert.ToInt16 rounds to the nearest value, so 0.005 gives 0. It throws
             // OverflowException outside the short range.
             int fTkomp = Convert.ToInt16(this.tkomp);
-            int fGrammIst = Convert.ToInt16(this.grammIst);
             int fOffset = Convert.ToInt16(this.offset);
            
-            // A null name adds 0 to the sum, which makes the whole name product 0.
-            return Ascii2val(this.klName) * Ascii2val(this.klNameEn) * Ascii2val(this.klNamePt) + fTkomp + fGrammIst + fOffset + this.lstpolynom.GetHashCode() ;
+            // A null name adds 0 to the sum, which makes the whole name product 0. As in Equals,
+            // grammIst is left out, and the polynomials count by number, not by list instance.
+            return Ascii2val(this.klName) * Ascii2val(this.klNameEn) * Ascii2val(this.klNamePt) + fTkomp + fOffset + this.lstpolynom.Count ;
         }
 
         /// <summary>

@@ -23,6 +23,8 @@ public partial class MeasureOk : Form {
     }
 
     void SetTexte() {
+        // Without a parent (parameterless constructor) the designer texts stay.
+        if (_parent == null) return;
         Text = _parent.res_man.GetString("ttlMeasureOK", _parent.cul);
         lblPapier.Text = _parent.res_man.GetString("lblPapier", _parent.cul);
         lblCharge.Text = _parent.res_man.GetString("lblCharge", _parent.cul);

@@ -326,7 +326,9 @@ namespace Einzelblattmessung
                 cmdProcess.BeginOutputReadLine();
                 // Blocks the UI thread for at most exittime, here 60000 ms (one minute). A tool
                 // that is still running after that is killed below.
-                cmdProcess.WaitForExit(exittime);
+                // After a timed wait that ends with the exit, WaitForExit() also waits for the last
+                // output events, so cmdOutput is complete when it is read.
+                if (cmdProcess.WaitForExit(exittime)) cmdProcess.WaitForExit();
                 rTBFWUpdate.AppendText(cmdOutput.ToString());
                 // Each log entry holds the timestamp, the argument string and the filtered tool
                 // output.

@@ -103,6 +103,7 @@ namespace Einzelblattmessung
                     }
                     else
                     {
+                        _comPort?.Close();
                         return null;
                     }
                     

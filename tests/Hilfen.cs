@@ -81,7 +81,8 @@ namespace Einzelblattmessung.Tests
 
     /// <summary>
     /// Beantwortet modale Dialoge, solange sie offen sind: erst die eigene Antwort, dann den
-    /// OK-Knopf des Dialogs. Merkt sich Titel und Meldungstext jedes Dialogs.
+    /// OK-Knopf des Dialogs, falls er noch offen ist. Merkt sich Titel und Meldungstext jedes
+    /// Dialogs.
     /// </summary>
     sealed class Dialoge : IDisposable
     {
@@ -97,12 +98,16 @@ namespace Einzelblattmessung.Tests
                 {
                     Gesehen.Add(f.Text + ": " + (f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(f)
                         ?? f.Controls.Find("txtMWstatus", true).FirstOrDefault()?.Text));
-                    antwort?.Invoke(f);
-                    if (f.Visible && f.DialogResult == DialogResult.None)
+                    // Außerhalb des Ticks, damit ein Dialog, den die Antwort öffnet, beantwortet wird.
+                    f.BeginInvoke((Action)(() =>
                     {
-                        Button ok = f.AcceptButton as Button ?? f.Controls.Find("btnSave", true).FirstOrDefault() as Button;
-                        if (ok != null) ok.PerformClick(); else f.DialogResult = DialogResult.OK;
-                    }
+                        antwort?.Invoke(f);
+                        if (f.Visible && f.DialogResult == DialogResult.None)
+                        {
+                            Button ok = f.AcceptButton as Button ?? f.Controls.Find("btnSave", true).FirstOrDefault() as Button;
+                            if (ok != null) ok.PerformClick(); else f.DialogResult = DialogResult.OK;
+                        }
+                    }));
                 }
             };
             timer.Start();

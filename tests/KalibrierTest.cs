@@ -44,12 +44,18 @@ namespace Einzelblattmessung.Tests
             mf.selectedDatenreihe = 1;
             Hilfen.Zustand("4.90");
             int aufforderungen = 0;
+            string gezeigt = null;
             using (new Dialoge(f =>
             {
                 if (f is MessungWeiter && ++aufforderungen == 2)
                     Hilfen.Zustand("7.00", "30.0");
-                if (f is DatenreiheAdd)
-                    Hilfen.Feld<TextBox>(f, "txtWG").Text = "7,2";
+                if (!(f is DatenreiheAdd))
+                    return;
+                Hilfen.Feld<TextBox>(f, "txtWG").Text = "7,2";
+                // Ein Name, den die Liste nicht kennt, nimmt das Feld nicht an.
+                ComboBox sorte = Hilfen.Feld<ComboBox>(f, "cBPaperType");
+                sorte.Text = "Zeitung";
+                gezeigt = sorte.Text;
             }))
             {
                 Hilfen.Klick(mf, "btnMessen_Click");
@@ -57,10 +63,38 @@ namespace Einzelblattmessung.Tests
 
             // Kennlinie der Datenreihe: keine Temperaturkompensation, 7,00 + 0,1
             List<Datenreihe> neu = new MainFrame()._kwork.lstDR;
+            Assert.Equal("Offset", gezeigt);
             Assert.Empty(neu[0].lstxydata);
             XYData punkt = Assert.Single(neu[1].lstxydata);
             Assert.Equal(7.1, punkt.xdata, 6);
             Assert.Equal(7.2, punkt.ydata, 6);
+        }
+
+        [Theory]
+        [InlineData("txtWG", "abc")]
+        [InlineData("txtReferenz", "")]
+        public void Ungueltiger_Kalibrierpunkt_haelt_den_Dialog_offen_und_fuegt_nichts_an(string feld, string text)
+        {
+            MainFrame mf = Hilfen.NeuerMainFrame(g => g.kalibriermode = true);
+            mf._kwork.lstDR.Add(new Datenreihe { typename = "Karton", gramm = 300 });
+            bool offen = false;
+            using (Dialoge dialoge = new Dialoge(f =>
+            {
+                if (!(f is DatenreiheAdd))
+                    return;
+                bool geschlossen = false;
+                f.FormClosing += (s, e) => geschlossen = true;
+                Hilfen.Feld<TextBox>(f, feld).Text = text;
+                Hilfen.Feld<Button>(f, "btnSave").PerformClick();
+                offen = !geschlossen && f.DialogResult == DialogResult.None;
+                Hilfen.Feld<Button>(f, "btnCancel").PerformClick();
+            }))
+            {
+                Hilfen.Klick(mf, "btnMessen_Click");
+                Assert.Contains(dialoge.Gesehen, t => t.Contains("Bitte nur Zahlen"));
+            }
+            Assert.True(offen);
+            Assert.Empty(mf._kwork.lstDR[0].lstxydata);
         }
 
         [Theory]
@@ -113,6 +147,8 @@ namespace Einzelblattmessung.Tests
 
             Assert.True(mf._kwork.ImportKennl(datei));
             Assert.Equal(new[] { "Newsprint", "Standard paper" }, mf._kwork.lstKennlinien.Select(k => k.klNameEn));
+            // Gleiche Kennlinien mit eigenen Listen finden sich auch in einer Hashmenge.
+            Assert.Contains(new MainFrame()._kwork.lstKennlinien[0], new HashSet<Kennlinie>(mf._kwork.lstKennlinien));
         }
     }
 }

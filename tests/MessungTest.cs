@@ -1,3 +1,6 @@
+using System.IO;
+using System.IO.Ports;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -46,6 +49,30 @@ namespace Einzelblattmessung.Tests
                 Assert.DoesNotContain(dialoge.Gesehen, t => t.StartsWith("Messergebnis"));
             }
             Assert.Empty(Hilfen.Messwerte(mf));
+        }
+
+        [Fact]
+        public void Pruefsummenfehler_im_Leerlauf_schliesst_den_seriellen_Port()
+        {
+            MainFrame mf = Hilfen.NeuerMainFrame(g => { g.activCom = true; g.com = Hilfen.Pty; });
+            File.AppendAllText(Hilfen.Zustandsdatei, "stoerung=ja\n");
+            State state = new State(mf);
+            state.prozent += p => { };
+            state.errev += e => { };
+            state.statev += s => true;
+
+            Assert.Null(state.Messablauf(new Values { grammist = 80 }, mf._kwork.lstKennlinien[0]));
+            SerialPort port = (SerialPort)typeof(State).GetField("_comPort", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(state);
+            Assert.False(port.IsOpen);
+        }
+
+        [Fact]
+        public void MeasureOk_ohne_Hauptfenster_behaelt_die_Designertexte()
+        {
+            using (MeasureOk mok = new MeasureOk())
+            {
+                Assert.Equal("Measure Ok", mok.Text);
+            }
         }
     }
 }

@@ -7,6 +7,7 @@
 //   sensortemp=24.0
 //   deckel=zu      lid closed ("zu") or open ("offen")
 //   snr=0042       serial number, 4 characters
+//   stoerung=ja    optional: a disturbed line, the reading's checksum does not match
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -54,7 +55,8 @@ namespace SensorStandIn
                     return z["deckel"] == "zu" ? "&K:00" : "&K:01";
                 case "m":
                     string s = string.Format("&M:{0:0000}:{1:0000}:{2:0000}:", Zahl(z["wg"], 100), Zahl(z["temp"], 10), Zahl(z["sensortemp"], 10));
-                    return s + (65535 - s.Sum(c => (int)c)).ToString("X4") + ":OK";
+                    int gestoert = z.TryGetValue("stoerung", out string st) && st == "ja" ? 1 : 0;
+                    return s + (65535 - s.Sum(c => (int)c) - gestoert).ToString("X4") + ":OK";
                 case "&c":
                     return "Kalib: OK";
                 default:
