@@ -1,7 +1,4 @@
-using System.Net;
 using System.Net.Sockets;
-using System.Text;
-using System.Threading.Tasks;
 using Xunit;
 
 namespace Einzelblattmessung.Tests
@@ -29,24 +26,12 @@ namespace Einzelblattmessung.Tests
         [Fact]
         public void Antwort_mit_falscher_Pruefsumme_wird_abgewiesen()
         {
-            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            Task.Run(() =>
-            {
-                using (TcpClient c = listener.AcceptTcpClient())
-                {
-                    NetworkStream s = c.GetStream();
-                    byte[] antwort = Encoding.ASCII.GetBytes("&M:0745:0231:0240:FC49:OK\r\n");
-                    while (s.Read(new byte[16], 0, 16) > 0)
-                        s.Write(antwort, 0, antwort.Length);
-                }
-            });
+            Hilfen.Zustand("7.45", stoerung: "ja");
             Connecting con = new Connecting();
-            using (TcpClient client = con.OpenTCPCon("localhost", ((IPEndPoint)listener.LocalEndpoint).Port))
+            using (TcpClient client = con.OpenTCPCon("localhost", Hilfen.TcpPort))
             {
                 Assert.StartsWith("Error03", con.TCPMeasure(client));
             }
-            listener.Stop();
         }
     }
 }

@@ -26,9 +26,9 @@ namespace Einzelblattmessung.Tests
         internal static string Pty => pty ?? (pty = Sensor.StartePty());
         internal static string Einstellungen => Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "einstellungen.xml");
 
-        internal static void Zustand(string wg, string temp = "23.1", string deckel = "zu")
+        internal static void Zustand(string wg, string temp = "23.1", string deckel = "zu", string stoerung = "nein")
         {
-            File.WriteAllText(Zustandsdatei, $"wg={wg}\ntemp={temp}\nsensortemp=24.0\ndeckel={deckel}\nsnr=0042\n");
+            File.WriteAllText(Zustandsdatei, $"wg={wg}\ntemp={temp}\nsensortemp=24.0\ndeckel={deckel}\nsnr=0042\nstoerung={stoerung}\n");
         }
 
         /// <summary>Neuer Ordner, Einstellungen darauf, TCP zum Stand-in, kurze Messzeiten.</summary>

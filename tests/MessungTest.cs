@@ -1,4 +1,3 @@
-using System.IO;
 using System.IO.Ports;
 using System.Reflection;
 using System.Windows.Forms;
@@ -55,7 +54,7 @@ namespace Einzelblattmessung.Tests
         public void Pruefsummenfehler_im_Leerlauf_schliesst_den_seriellen_Port()
         {
             MainFrame mf = Hilfen.NeuerMainFrame(g => { g.activCom = true; g.com = Hilfen.Pty; });
-            File.AppendAllText(Hilfen.Zustandsdatei, "stoerung=ja\n");
+            Hilfen.Zustand("5.00", stoerung: "ja");
             State state = new State(mf);
             state.prozent += p => { };
             state.errev += e => { };
