@@ -112,9 +112,9 @@ namespace Einzelblattmessung
 
         
         
-        public static double[] Polynomial(double[] x, double[] y, int o)
+        public static double[] Polynomial(double[] x, double[] y, int order)
         {
-            return Fit.Polynomial(x, y, o);
+            return Fit.Polynomial(x, y, order);
         }
 
 
@@ -174,7 +174,7 @@ namespace Einzelblattmessung
         internal List<XYData> CreateTrend( double[] polynom ,int max)
         {
             int xstart = 0;
-            double yCorrd=0;
+            double yVorher=0;
             
             List<XYData> result = new List<XYData>();
             
@@ -182,10 +182,10 @@ namespace Einzelblattmessung
 
             for (int i=0; i<=max; i++)
             {
-                XYData _xydata = new XYData{
+                XYData xydata = new XYData{
                                             xdata = i
                 };
-                result.Add(_xydata);
+                result.Add(xydata);
             }
 
          
@@ -200,20 +200,20 @@ namespace Einzelblattmessung
                     
                      if (first)
                      {
-                        yCorrd = data.ydata;
+                        yVorher = data.ydata;
                         xstart = Convert.ToInt32(data.xdata);
                         data.chrgname = "s";
                         first = false;
                      }
-                    else if(data.ydata > yCorrd)
+                    else if(data.ydata > yVorher)
                     {
                         data.chrgname = "1";
-                        yCorrd = data.ydata;
+                        yVorher = data.ydata;
                     }
-                    else if(data.ydata <= yCorrd)
+                    else if(data.ydata <= yVorher)
                     {
                         data.chrgname = "0";
-                        yCorrd = data.ydata;
+                        yVorher = data.ydata;
                     }
                     
                 }
@@ -249,7 +249,7 @@ namespace Einzelblattmessung
                 {
                 double y = 0.0;
                 double pow;
-                XYData _xydata = new XYData
+                XYData xydata = new XYData
                 {
                     xdata = data.xdata
                 };
@@ -260,8 +260,8 @@ namespace Einzelblattmessung
                     pow = Math.Pow(data.xdata, i);
                     y = y + polynom[i] *  pow;
                 }
-                _xydata.ydata = y;
-                trend.Add(_xydata);
+                xydata.ydata = y;
+                trend.Add(xydata);
             }
            
             return trend;
@@ -391,8 +391,8 @@ namespace Einzelblattmessung
             // Overwrites the curve file with the whole current list.
             using (var sw = new StreamWriter(_gblset.kennname))
             {
-                XmlSerializer xx = new XmlSerializer(typeof(List<Kennlinie>));
-                xx.Serialize(sw, lstKennlinien);
+                XmlSerializer serializer = new XmlSerializer(typeof(List<Kennlinie>));
+                serializer.Serialize(sw, lstKennlinien);
 
             }
         }
@@ -430,8 +430,8 @@ namespace Einzelblattmessung
                 using (var sr = new StreamReader(Kennldata))
                 {
                     bool done;
-                    XmlSerializer xx = new XmlSerializer(typeof(List<Kennlinie>));
-                    foreach (var entry in (List<Kennlinie>)(xx.Deserialize(sr)))
+                    XmlSerializer serializer = new XmlSerializer(typeof(List<Kennlinie>));
+                    foreach (var entry in (List<Kennlinie>)(serializer.Deserialize(sr)))
                     {
                         done = false;
                         foreach (var kn in lstKennlinien)
