@@ -142,9 +142,8 @@ namespace Einzelblattmessung
         /// </summary>
         private bool isCRCok(string response)
         {
-            int fix = 0;//0xffff=65535
-            int _isCRC = 0;
-            string bintext = "";
+            int crcSoll = 0;//0xffff=65535
+            int crcIst = 0;
 
             char[] answer = response.ToCharArray();
             string[] arr = response.Split(':');
@@ -153,25 +152,24 @@ namespace Einzelblattmessung
             // 65535.
             for (int i = 0; i < answer.Length - 7; i++)
             {
-                bintext += answer[i].ToString();
-                fix += answer[i];
+                crcSoll += answer[i];
 
             }
             // A character sum above 65535 makes this negative, and a four-digit hex value can
             // never match it.
-            fix = 65535 - fix;
+            crcSoll = 65535 - crcSoll;
             try
             {
                 // Fewer than five fields, or a field shorter than four characters, throws here and
                 // counts as a bad checksum.
-                _isCRC = int.Parse(arr[4].Substring(0, 4), System.Globalization.NumberStyles.HexNumber);
+                crcIst = int.Parse(arr[4].Substring(0, 4), System.Globalization.NumberStyles.HexNumber);
             }
             catch (Exception)
             {
                 return false;
             }
 
-            if (_isCRC == fix)
+            if (crcIst == crcSoll)
             {
                 return true;
             }
@@ -291,7 +289,6 @@ namespace Einzelblattmessung
             usb_device.GetNumberOfDevices(ref numDevices);
             ftdiDeviceList = new FTD2XX_NET.FTDI.FT_DEVICE_INFO_NODE[(int)numDevices];
             usb_device.GetDeviceList(ftdiDeviceList);
-            string FT_S_Num = string.Empty;
             try
             {
                 for (uint i = 0; i < numDevices; i++)
@@ -340,16 +337,15 @@ namespace Einzelblattmessung
         /// Sends one command on whichever link is open, serial first, and closes that link
         /// afterwards, so each command needs a new connection.
         /// </summary>
-        internal string SendCommandToDevice(string command, Connecting _con, TcpClient _tcpCl, SerialPort _comPort)
+        internal string SendCommandToDevice(string command, Connecting con, TcpClient tcpCl, SerialPort comPort)
         {
             string retAnswer = "Error";
-            if (_comPort != null && _comPort.IsOpen)
+            if (comPort != null && comPort.IsOpen)
             {
-                Stream stream = _comPort.BaseStream;
                 try
                 {
-                    retAnswer = ComCmd(command, _comPort);
-                    _comPort.Close();
+                    retAnswer = ComCmd(command, comPort);
+                    comPort.Close();
                     return retAnswer;
                 }
                 catch (Exception)
@@ -359,12 +355,12 @@ namespace Einzelblattmessung
                     return retAnswer;
                 }
             }
-            else if (_tcpCl != null && _tcpCl.Connected)
+            else if (tcpCl != null && tcpCl.Connected)
             {
                 try
                 {
-                    retAnswer = TelCmd(command, _tcpCl);
-                    _tcpCl.Close();
+                    retAnswer = TelCmd(command, tcpCl);
+                    tcpCl.Close();
                     return retAnswer;
                 }
                 catch (ArgumentNullException)
