@@ -78,11 +78,10 @@ namespace  Einzelblattmessung
             else kname= false;
 
             
-            bool lstpoly, Order, R2Sqr, Polynom;
+            bool lstpoly, Order, Polynom;
             lstpoly = true;
             Polynom = true;
             Order = true;
-            R2Sqr = true;
             if (this.lstpolynom.Count == ((Kennlinie)obj).lstpolynom.Count && kname==true)
             {
                 for (int i = 0; i < this.lstpolynom.Count; i++)

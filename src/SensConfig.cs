@@ -349,7 +349,7 @@ namespace Einzelblattmessung
         /// never touches controls. Only lines containing ERROR or READ are kept. A line with both
         /// FLASH and OK is replaced by a fixed success text.
         /// </summary>
-        private void EventOutputHandler(object cmdProcess, DataReceivedEventArgs outLine)
+        private void EventOutputHandler(object sender, DataReceivedEventArgs outLine)
         {
             if (!String.IsNullOrEmpty(outLine.Data))
             {
@@ -414,7 +414,7 @@ namespace Einzelblattmessung
         {
             MessungWeiter go = new MessungWeiter(status, title);
             // Owned by this dialog and centred on it, so it stays in front while modal.
-            go.Owner = (Form)this;
+            go.Owner = this;
             go.StartPosition = FormStartPosition.CenterParent;
             return go.ShowDialog();
         }
