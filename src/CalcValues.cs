@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 
@@ -34,11 +35,8 @@ namespace Einzelblattmessung
             run.wguk = run.rawWG + run.leerwert;
             run.wgko = run.wguk * (1 - kenn.tkomp * (run.tempMat - kenn.tref));
             double[] p = kenn.lstpolynom.OrderBy(x => Math.Abs(x.grammatur - run.grammist)).First().arrpolynom;
-            double feuchte = 0;
-            for (int i = 0; i < p.Length; i++)
-            {
-                feuchte += p[i] * Math.Pow(run.wgko, i);
-            }
+            // Dieselbe Auswertung des Polynoms wie der Trend der Kalibrierung.
+            double feuchte = new Kennworkspace().CalcTrend(new List<XYData> { new XYData { xdata = run.wgko } }, p)[0].ydata;
             run.offset = kenn.offset;
             run.feuchte = feuchte + kenn.offset;
             return run;
