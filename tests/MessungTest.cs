@@ -1,5 +1,3 @@
-using System.IO.Ports;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -61,8 +59,7 @@ namespace Einzelblattmessung.Tests
             state.statev += s => true;
 
             Assert.Null(state.Messablauf(new Values { grammist = 80 }, mf._kwork.lstKennlinien[0]));
-            SerialPort port = (SerialPort)typeof(State).GetField("_comPort", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(state);
-            Assert.False(port.IsOpen);
+            Assert.False(state._comPort.IsOpen);
         }
 
         [Fact]
